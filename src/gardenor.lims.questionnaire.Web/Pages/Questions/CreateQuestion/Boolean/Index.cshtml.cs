@@ -2,6 +2,8 @@ using gardenor.lims.questionnaire.Question;
 using gardenor.lims.questionnaire.Web.ViewModels;
 using static gardenor.lims.questionnaire.Web.Pages.questionnaire.BooloanQuestionModalModel;
 using Microsoft.AspNetCore.Mvc;
+using System.Text.Json;
+using System.Threading.Tasks;
 using Microsoft.AspNetCore.Mvc.RazorPages;
 using Microsoft.AspNetCore.Mvc.Rendering;
 using Microsoft.Extensions.Localization;
@@ -16,6 +18,7 @@ namespace gardenor.lims.questionnaire.Web.Pages.Questions.CreateQuestion.Boolean
     public class IndexModel : questionnairePageModel
     {
         private readonly IStringLocalizer<Localization.questionnaireResource> Localizer;
+        private readonly ISurveyQuestionService QuestionAppService;
 
         #region Properties
         [BindProperty]
@@ -26,9 +29,11 @@ namespace gardenor.lims.questionnaire.Web.Pages.Questions.CreateQuestion.Boolean
         #endregion Properties
 
         #region Constructor
-        public IndexModel(IStringLocalizer<Localization.questionnaireResource> localizer)
+        public IndexModel(IStringLocalizer<Localization.questionnaireResource> localizer,
+            ISurveyQuestionService questionAppService)
         {
             Localizer = localizer;
+            QuestionAppService = questionAppService;
         }
         #endregion Constructor
         public void OnGet()
@@ -42,6 +47,14 @@ namespace gardenor.lims.questionnaire.Web.Pages.Questions.CreateQuestion.Boolean
                 new SelectListItem() { Value = "true", Text = Localizer["True"].Value },
                 new SelectListItem() { Value = "false", Text = "False" }
             };
+        }
+
+        public async Task<IActionResult> OnPostAsync()
+        {
+            Question.Type = "boolean";
+            Question.Options = JsonSerializer.Serialize(BooleanModel);
+            await QuestionAppService.CreateAsync(Question);
+            return RedirectToPage("/Questions/Index");
         }
     }
 }

@@ -1,6 +1,8 @@
 using gardenor.lims.questionnaire.Question;
 using gardenor.lims.questionnaire.Web.ViewModels;
 using Microsoft.AspNetCore.Mvc;
+using System.Text.Json;
+using System.Threading.Tasks;
 using Microsoft.AspNetCore.Mvc.RazorPages;
 
 namespace gardenor.lims.questionnaire.Web.Pages.Questions.CreateQuestion.DropDown
@@ -11,6 +13,7 @@ namespace gardenor.lims.questionnaire.Web.Pages.Questions.CreateQuestion.DropDow
     /// </summary>
     public class IndexModel : PageModel
     {
+        private readonly ISurveyQuestionService QuestionAppService;
         #region Properties
         [BindProperty]
         public DropDownOptionsViewModel DropdownOptions { get; set; }
@@ -19,9 +22,21 @@ namespace gardenor.lims.questionnaire.Web.Pages.Questions.CreateQuestion.DropDow
         #endregion Properties
 
         #region Constructor
+        public IndexModel(ISurveyQuestionService questionAppService)
+        {
+            QuestionAppService = questionAppService;
+        }
         #endregion Constructor
         public void OnGet()
         {
+        }
+
+        public async Task<IActionResult> OnPostAsync()
+        {
+            Question.Type = "tagbox";
+            Question.Options = JsonSerializer.Serialize(DropdownOptions);
+            await QuestionAppService.CreateAsync(Question);
+            return RedirectToPage("/Questions/Index");
         }
     }
 }

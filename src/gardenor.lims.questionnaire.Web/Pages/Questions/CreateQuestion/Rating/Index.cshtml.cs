@@ -2,6 +2,8 @@ using gardenor.lims.questionnaire.Question;
 using gardenor.lims.questionnaire.Web.Pages.Questions.CreateQuestion;
 using gardenor.lims.questionnaire.Web.ViewModels;
 using Microsoft.AspNetCore.Mvc;
+using System.Text.Json;
+using System.Threading.Tasks;
 using Microsoft.AspNetCore.Mvc.RazorPages;
 
 namespace gardenor.lims.questionnaire.Web.Pages.Questions.CreateQuestion.Rating
@@ -12,6 +14,7 @@ namespace gardenor.lims.questionnaire.Web.Pages.Questions.CreateQuestion.Rating
     /// </summary>
     public class IndexModel : PageModel
     {
+        private readonly ISurveyQuestionService QuestionAppService;
         #region Properties
         [BindProperty]
         public RatingInputViewModel RatingInput { get; set; }
@@ -20,10 +23,21 @@ namespace gardenor.lims.questionnaire.Web.Pages.Questions.CreateQuestion.Rating
         #endregion Properties
 
         #region Constructor
-
+        public IndexModel(ISurveyQuestionService questionAppService)
+        {
+            QuestionAppService = questionAppService;
+        }
         #endregion Constructor
         public void OnGet()
         {
+        }
+
+        public async Task<IActionResult> OnPostAsync()
+        {
+            Question.Type = "rating";
+            Question.Options = JsonSerializer.Serialize(RatingInput);
+            await QuestionAppService.CreateAsync(Question);
+            return RedirectToPage("/Questions/Index");
         }
     }
 }

@@ -55,5 +55,13 @@ namespace gardenor.lims.questionnaire.Web.Pages.Questions.EditQuestion.Boolean
             // instance only serves when this step is not reached.
             BooleanModel = JsonSerializer.Deserialize<BoolModalViewModel>(Question.Options);
         }
+
+        public async Task<IActionResult> OnPostAsync()
+        {
+            Question.Type = "boolean";
+            Question.Options = JsonSerializer.Serialize(BooleanModel);
+            await QuestionAppService.UpdateAsync(QuestionId, Question);
+            return RedirectToPage("/Questions/Index");
+        }
     }
 }

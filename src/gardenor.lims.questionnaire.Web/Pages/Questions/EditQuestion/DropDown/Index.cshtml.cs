@@ -39,5 +39,13 @@ namespace gardenor.lims.questionnaire.Web.Pages.Questions.EditQuestion.DropDown
             // JSON, so the form always starts with one row per existing choice.
             DropdownOptions.count = DropdownOptions.choices.Length;
         }
+
+        public async Task<IActionResult> OnPostAsync()
+        {
+            Question.Type = "tagbox";
+            Question.Options = JsonSerializer.Serialize(DropdownOptions);
+            await QuestionAppService.UpdateAsync(QuestionId, Question);
+            return RedirectToPage("/Questions/Index");
+        }
     }
 }

@@ -40,5 +40,13 @@ namespace gardenor.lims.questionnaire.Web.Pages.Questions.EditQuestion.RadioBox
             // and quoted numbers are not accepted.
             RadioOption = JsonSerializer.Deserialize<RadioBoxOptionsViewModel>(Question.Options);
         }
+
+        public async Task<IActionResult> OnPostAsync()
+        {
+            Question.Type = "radiogroup";
+            Question.Options = JsonSerializer.Serialize(RadioOption);
+            await QuestionAppService.UpdateAsync(QuestionId, Question);
+            return RedirectToPage("/Questions/Index");
+        }
     }
 }

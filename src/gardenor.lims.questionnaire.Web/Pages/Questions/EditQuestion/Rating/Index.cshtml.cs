@@ -44,5 +44,13 @@ namespace gardenor.lims.questionnaire.Web.Pages.Questions.EditQuestion.Rating
             // allowed; without it such values would make deserialization throw.
             RatingInput = JsonSerializer.Deserialize<RatingInputViewModel>(Question.Options, options);
         }
+
+        public async Task<IActionResult> OnPostAsync()
+        {
+            Question.Type = "rating";
+            Question.Options = JsonSerializer.Serialize(RatingInput);
+            await QuestionAppService.UpdateAsync(QuestionId, Question);
+            return RedirectToPage("/Questions/Index");
+        }
     }
 }

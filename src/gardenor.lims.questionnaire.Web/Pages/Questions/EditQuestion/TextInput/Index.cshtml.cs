@@ -32,4 +32,12 @@ public class IndexModel : PageModel
         // it is filled from the service.
         Question = await QuestionAppService.GetAsync(QuestionId);
     }
+
+    public async Task<IActionResult> OnPostAsync()
+    {
+        Question.Type = "text";
+        Question.Options = null;
+        await QuestionAppService.UpdateAsync(QuestionId, Question);
+        return RedirectToPage("/Questions/Index");
+    }
 }
