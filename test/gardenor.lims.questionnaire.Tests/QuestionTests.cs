@@ -13,7 +13,7 @@ public class QuestionTests : IClassFixture<HostFactory>
         Factory = factory;
     }
 
-    private static async Task<SurveyQuestionDto> CreateAsync(HttpClient client, string page, string title, params (string, string)[] fields)
+    internal static async Task<SurveyQuestionDto> CreateAsync(HttpClient client, string page, string title, params (string, string)[] fields)
     {
         var response = await HostFactory.PostFormAsync(client, $"/Questions/CreateQuestion/{page}", fields.Append(("Question.Title", title)).ToArray());
         Assert.Equal(HttpStatusCode.Redirect, response.StatusCode);

@@ -12,6 +12,7 @@ public class QuestionnaireEntity
 
 public class QuestionnaireQuestion
 {
+    public Guid Id { get; set; }
     public Guid QuestionId { get; set; }
     public int Order { get; set; }
 }

@@ -19,14 +19,17 @@ namespace gardenor.lims.questionnaire.Web.Pages.Questionnaire.Create
     public class IndexModel : questionnairePageModel
     {
         private ISurveyQuestionService SurveyQuestionService;
+        private IQuestionnaireAppService QuestionnaireAppService;
+        [BindProperty]
         public CreateUpdateQuestionnaireDto Questionnaire { get; set; }
         [BindProperty]
         public List<SelectListItem> Questions { get; set; } = new List<SelectListItem>();
 
 
-        public IndexModel(ISurveyQuestionService surveyQuestionService)
+        public IndexModel(ISurveyQuestionService surveyQuestionService, IQuestionnaireAppService questionnaireAppService)
         {
             SurveyQuestionService = surveyQuestionService;
+            QuestionnaireAppService = questionnaireAppService;
         }
         public async Task OnGetAsync()
         {
@@ -35,6 +38,12 @@ namespace gardenor.lims.questionnaire.Web.Pages.Questionnaire.Create
             // Each question becomes an option whose text is the question text and whose value is
             // its Guid as a string.
             Questions = questionsList.Select(x => new SelectListItem(x.Text, x.Id.ToString())).ToList();
+        }
+
+        public async Task<IActionResult> OnPostAsync()
+        {
+            await QuestionnaireAppService.CreateAsync(Questionnaire);
+            return RedirectToPage("/Questionnaire/Index");
         }
 
     }

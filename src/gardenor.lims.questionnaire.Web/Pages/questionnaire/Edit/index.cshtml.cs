@@ -59,6 +59,12 @@ namespace gardenor.lims.questionnaire.Web.Pages.Questionnaire.Edit
 
         }
 
+        public async Task<IActionResult> OnPostAsync()
+        {
+            var result = await QuestionnaireAppService.UpdateAsync(Id, Questionnaire);
+            return result.IsFailed ? NotFound() : RedirectToPage("/Questionnaire/Index");
+        }
+
 
     }
 }
