@@ -101,6 +101,28 @@ namespace gardenor.lims.questionnaire.Web.Pages.questionnaire
                     break;
             }
         }
+
+        /// <summary>
+        /// Saves the posted common fields, and the posted options of the stored question's type as
+        /// JSON in Options. A form that fails validation is shown again and nothing is saved.
+        /// </summary>
+        public async Task<IActionResult> OnPostAsync()
+        {
+            var posted = Question;
+            await OnGetAsync();
+            if (!ModelState.IsValid)
+            {
+                return Page();
+            }
+            if (obj != null)
+            {
+                await TryUpdateModelAsync(obj, obj.GetType(), nameof(obj));
+            }
+            posted.Type = Question.Type;
+            posted.Options = obj == null ? Question.Options : JsonSerializer.Serialize(obj, obj.GetType());
+            await SurveyQuestionService.UpdateAsync(Id, ObjectMapper.Map<EditTextInputViewModel, CreateUpdateSurveyQuestionDto>(posted));
+            return RedirectToPage("/Questions/Index");
+        }
         
     }
     /// <summary>
