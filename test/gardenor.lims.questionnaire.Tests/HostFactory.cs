@@ -15,6 +15,7 @@ public class HostFactory : WebApplicationFactory<Program>
     protected override void ConfigureWebHost(IWebHostBuilder builder)
     {
         builder.UseSetting("ConnectionStrings:Default", $"Data Source={DatabasePath}");
+        builder.UseSetting("Users:questioner", "Questionnaire.Question");
     }
 
     protected override void Dispose(bool disposing)

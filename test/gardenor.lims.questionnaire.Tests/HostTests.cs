@@ -12,7 +12,7 @@ public class HostTests : IClassFixture<HostFactory>
     }
 
     [Fact]
-    public async Task Main_menu_shows_both_entries_only_to_a_user_with_the_permissions()
+    public async Task Main_menu_shows_each_entry_only_to_a_user_with_its_permission()
     {
         var admin = await (await Factory.SignInAsync("admin")).GetStringAsync("/");
         Assert.Contains("href=\"/Questions/Index\">Questions<", admin);
@@ -22,6 +22,10 @@ public class HostTests : IClassFixture<HostFactory>
         Assert.Contains(">guest<", guest);
         Assert.DoesNotContain("/Questions/Index", guest);
         Assert.DoesNotContain("/Questionnaire/Index", guest);
+
+        var questioner = await (await Factory.SignInAsync("questioner")).GetStringAsync("/");
+        Assert.Contains("href=\"/Questions/Index\">Questions<", questioner);
+        Assert.DoesNotContain("/Questionnaire/Index", questioner);
     }
 
     [Fact]

@@ -46,6 +46,7 @@ public class QuestionTests : IClassFixture<HostFactory>
         var booleanPage = await client.GetStringAsync($"/Questions/EditQuestion/Boolean?QuestionId={boolean.Id}");
         Assert.Contains("<option selected=\"selected\" value=\"false\">", booleanPage);
         Assert.Contains("value=\"Yes\"", booleanPage);
+        Assert.Equal(HttpStatusCode.NotFound, (await client.GetAsync($"/Questions/EditQuestion/Boolean?QuestionId={Guid.NewGuid()}")).StatusCode);
 
         var rating = await CreateAsync(client, "Rating", "Score", ("RatingInput.rateMax", "7"), ("RatingInput.maxRateDescription", "best"));
         Assert.Equal("rating", rating.Type);

@@ -46,9 +46,11 @@ public class QuestionnaireTests : IClassFixture<HostFactory>
         Assert.True((bool)elements[0]["visible"]);
         Assert.Equal("Yes", (string)elements[1]["labelTrue"]);
         Assert.Equal(HttpStatusCode.NotFound, (await client.GetAsync($"/api/questionnaire/questionnaires/{Guid.NewGuid()}/survey")).StatusCode);
+        Assert.Equal(HttpStatusCode.NotFound, (await client.GetAsync($"/Questionnaire/Edit?Id={Guid.NewGuid()}")).StatusCode);
 
         var widget = await client.GetStringAsync($"/?questionnaireId={questionnaire.Id}&answer=%7B%22x%22%3A1%7D");
         Assert.Contains($"data-survey-url=\"/api/questionnaire/survey?{SurveyOf([a.Id, c.Id]).Replace("&", "&amp;")}\" data-answer=\"{{&quot;x&quot;:1}}\"", widget);
+        Assert.Contains("data-survey-url=\"/api/questionnaire/survey?\"", await client.GetStringAsync($"/?questionnaireId={Guid.NewGuid()}"));
     }
 
     [Fact]

@@ -30,15 +30,15 @@ namespace gardenor.lims.questionnaire.Web.Menus
         private Task ConfigureMainMenuAsync(MenuConfigurationContext context)
         {
             var l = context.GetLocalizer<questionnaireResource>();
-            // Each sub-item is added first and then restricted to signed-in users holding its
-            // permission, so the two entries are guarded separately.
+            // Each sub-item is restricted to signed-in users holding its permission as it is
+            // added, so the two entries are guarded separately.
             context.Menu.AddItem(new ApplicationMenuItem("Questionnaire", "Questionnaire",icon: "fa fa-question-circle")
-                        .AddItem(new ApplicationMenuItem("Questions", l["Menu:Questions"], url: "/Questions/Index", icon: "fa fa-globe"))
+                        .AddItem(new ApplicationMenuItem("Questions", l["Menu:Questions"], url: "/Questions/Index", icon: "fa fa-globe")
                         .RequireAuthenticated()
-                            .RequirePermissions("Questionnaire.Question")
-                        .AddItem(new ApplicationMenuItem("Questionnaires", l["Menu:Questionnaire"], url: "/Questionnaire/Index", icon: "fa fa-globe"))
+                            .RequirePermissions("Questionnaire.Question"))
+                        .AddItem(new ApplicationMenuItem("Questionnaires", l["Menu:Questionnaire"], url: "/Questionnaire/Index", icon: "fa fa-globe")
                         .RequireAuthenticated()
-                            .RequirePermissions("Questionnaire.Questionnaire")
+                            .RequirePermissions("Questionnaire.Questionnaire"))
                         );
 
             return Task.CompletedTask;

@@ -28,13 +28,13 @@ namespace gardenor.lims.questionnaire.Web.Components.Questionnaire
 
             QuestionnaireComponentViewModel.Answer = answer;
             QuestionnaireComponentViewModel.QuestionnaireId = questionnaireId;
-            // ValueOrDefault yields a default when the lookup has no value, in which case reading
-            // Questions below throws.
+            // ValueOrDefault yields null when the lookup has no value, in which case the widget
+            // shows no questions.
             var questionnaire = (await QuestionnaireAppService.GetAsync(questionnaireId)).ValueOrDefault;
 
             // Only the question ids are passed to the view; the question content itself is not
             // loaded here.
-            QuestionnaireComponentViewModel.QuestionIds = questionnaire.Questions.Select(x => x.QuestionId).ToList();
+            QuestionnaireComponentViewModel.QuestionIds = questionnaire?.Questions.Select(x => x.QuestionId).ToList() ?? new List<Guid>();
 
             return View<QuestionnaireComponentViewModel>("~/Components/Questionnaire/Default.cshtml", QuestionnaireComponentViewModel);
         }

@@ -46,17 +46,22 @@ namespace gardenor.lims.questionnaire.Web.Pages.Questionnaire.Edit
 
        
 
-        public async Task OnGetAsync()
+        public async Task<IActionResult> OnGetAsync()
         {
             // This must run before the question list is built, because the selection flags are
             // read from this questionnaire.
             Questionnaire = (await QuestionnaireAppService.GetQuestionnaireForUpdateAsync(Id).ConfigureAwait(false)).ValueOrDefault;
+            if (Questionnaire == null)
+            {
+                return NotFound();
+            }
             var questionsList = (await SurveyQuestionService.GetQuestionsSelectTwoListAsync().ConfigureAwait(false)).Value;
             // A question is preselected when the loaded questionnaire already links it by
             // QuestionId. The option value is the Id as a string, and the option text is the
             // display text.
             Questions = questionsList.Select(x => new SelectListItem(x.Text, x.Id.ToString(), Questionnaire.Questions.Any(q=>q.QuestionId==x.Id))).ToList();
 
+            return Page();
         }
 
         public async Task<IActionResult> OnPostAsync()

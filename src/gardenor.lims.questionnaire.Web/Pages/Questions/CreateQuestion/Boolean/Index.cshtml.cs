@@ -45,7 +45,7 @@ namespace gardenor.lims.questionnaire.Web.Pages.Questions.CreateQuestion.Boolean
             defaultValueItems = new List<SelectListItem>()
             {
                 new SelectListItem() { Value = "true", Text = Localizer["True"].Value },
-                new SelectListItem() { Value = "false", Text = "False" }
+                new SelectListItem() { Value = "false", Text = Localizer["False"].Value }
             };
         }
 

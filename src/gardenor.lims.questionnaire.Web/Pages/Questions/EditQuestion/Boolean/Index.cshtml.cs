@@ -39,7 +39,7 @@ namespace gardenor.lims.questionnaire.Web.Pages.Questions.EditQuestion.Boolean
             QuestionAppService = questionAppService;
         }
         #endregion Constructor
-        public async Task OnGetAsync()
+        public async Task<IActionResult> OnGetAsync()
         {
             BooleanModel = new BoolModalViewModel();
             // The select list is built before the question is loaded so it is filled even if
@@ -48,12 +48,17 @@ namespace gardenor.lims.questionnaire.Web.Pages.Questions.EditQuestion.Boolean
             defaultValueItems = new List<SelectListItem>()
             {
                 new SelectListItem() { Value = "true", Text = Localizer["True"].Value },
-                new SelectListItem() { Value = "false", Text = "False" }
+                new SelectListItem() { Value = "false", Text = Localizer["False"].Value }
             };
             Question = await QuestionAppService.GetAsync(QuestionId);
+            if (Question == null)
+            {
+                return NotFound();
+            }
             // Replaces the empty model created above with the stored settings, so the earlier
             // instance only serves when this step is not reached.
             BooleanModel = JsonSerializer.Deserialize<BoolModalViewModel>(Question.Options);
+            return Page();
         }
 
         public async Task<IActionResult> OnPostAsync()

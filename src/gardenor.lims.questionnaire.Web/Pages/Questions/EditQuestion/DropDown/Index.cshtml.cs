@@ -31,13 +31,18 @@ namespace gardenor.lims.questionnaire.Web.Pages.Questions.EditQuestion.DropDown
         }
         #endregion Constructor
 
-        public async Task OnGetAsync()
+        public async Task<IActionResult> OnGetAsync()
         {
             Question = await QuestionAppService.GetAsync(QuestionId);
+            if (Question == null)
+            {
+                return NotFound();
+            }
             DropdownOptions = JsonSerializer.Deserialize<DropDownOptionsViewModel>(Question.Options);
             // The choice count is recomputed from the stored choices rather than trusted from the
             // JSON, so the form always starts with one row per existing choice.
             DropdownOptions.count = DropdownOptions.choices.Length;
+            return Page();
         }
 
         public async Task<IActionResult> OnPostAsync()

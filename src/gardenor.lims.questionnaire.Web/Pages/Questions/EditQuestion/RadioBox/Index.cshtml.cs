@@ -33,12 +33,17 @@ namespace gardenor.lims.questionnaire.Web.Pages.Questions.EditQuestion.RadioBox
         }
         #endregion Constructor
 
-        public async Task OnGetAsync()
+        public async Task<IActionResult> OnGetAsync()
         {
             Question = await QuestionAppService.GetAsync(QuestionId);
+            if (Question == null)
+            {
+                return NotFound();
+            }
             // Uses default serializer options, so property names must match the view model exactly
             // and quoted numbers are not accepted.
             RadioOption = JsonSerializer.Deserialize<RadioBoxOptionsViewModel>(Question.Options);
+            return Page();
         }
 
         public async Task<IActionResult> OnPostAsync()

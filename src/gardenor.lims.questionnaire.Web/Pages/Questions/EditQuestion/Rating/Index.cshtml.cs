@@ -33,9 +33,13 @@ namespace gardenor.lims.questionnaire.Web.Pages.Questions.EditQuestion.Rating
         }
         #endregion Constructor
 
-        public async Task OnGetAsync()
+        public async Task<IActionResult> OnGetAsync()
         {
             Question = await QuestionAppService.GetAsync(QuestionId);
+            if (Question == null)
+            {
+                return NotFound();
+            }
             var options = new JsonSerializerOptions
             {
                 NumberHandling = System.Text.Json.Serialization.JsonNumberHandling.AllowReadingFromString,
@@ -43,6 +47,7 @@ namespace gardenor.lims.questionnaire.Web.Pages.Questions.EditQuestion.Rating
             // Numbers in the stored JSON may arrive as quoted strings, so reading from strings is
             // allowed; without it such values would make deserialization throw.
             RatingInput = JsonSerializer.Deserialize<RatingInputViewModel>(Question.Options, options);
+            return Page();
         }
 
         public async Task<IActionResult> OnPostAsync()

@@ -26,11 +26,16 @@ public class IndexModel : PageModel
         QuestionAppService = questionAppService;
     }
 
-    public async Task OnGetAsync()
+    public async Task<IActionResult> OnGetAsync()
     {
         // QuestionId comes from the query or route on GET; Question is bound only on POST, so here
         // it is filled from the service.
         Question = await QuestionAppService.GetAsync(QuestionId);
+        if (Question == null)
+        {
+            return NotFound();
+        }
+        return Page();
     }
 
     public async Task<IActionResult> OnPostAsync()
