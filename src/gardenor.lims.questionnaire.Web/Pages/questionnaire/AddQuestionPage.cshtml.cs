@@ -11,7 +11,7 @@ namespace gardenor.lims.questionnaire.Web.Pages.questionnaire
     /// Only users granted the CreateQuestion policy can open the add page.
     /// </summary>
     [Authorize("CreateQuestion")]
-    public class AddQuestionPageModule : questionnairePageModel
+    public class AddQuestionPageModel : questionnairePageModel
     {
 
         public void OnGet()
