@@ -6,7 +6,7 @@ using System.Text.Json;
 
 namespace gardenor.lims.questionnaire.Web.Pages.questionnaire
 {
-    public class BooloanQuestionModalModel : PageModel
+    public class BooleanQuestionModalModel : PageModel
     {
         [BindProperty]
         public BoolModalViewModel booleanModel { get; set; }

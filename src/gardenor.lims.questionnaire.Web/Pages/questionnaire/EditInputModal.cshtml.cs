@@ -65,7 +65,7 @@ namespace gardenor.lims.questionnaire.Web.Pages.questionnaire
                 case "boolean":
                     // Options must be valid JSON for the chosen type; a null Options or malformed
                     // text throws here and the page fails.
-                    obj = JsonSerializer.Deserialize<BooloanQuestionModalModel.BoolModalViewModel>(Question.Options);
+                    obj = JsonSerializer.Deserialize<BooleanQuestionModalModel.BoolModalViewModel>(Question.Options);
                     PartialViewUrl = "/Pages/BooleanInput/_booleanOptions.cshtml";
                     break;
                 case "tagbox":

@@ -1,6 +1,6 @@
 using gardenor.lims.questionnaire.Question;
 using gardenor.lims.questionnaire.Web.ViewModels;
-using static gardenor.lims.questionnaire.Web.Pages.questionnaire.BooloanQuestionModalModel;
+using static gardenor.lims.questionnaire.Web.Pages.questionnaire.BooleanQuestionModalModel;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.RazorPages;
 using Microsoft.AspNetCore.Mvc.Rendering;
