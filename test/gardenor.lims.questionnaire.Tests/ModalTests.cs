@@ -32,23 +32,23 @@ public class ModalTests : IClassFixture<HostFactory>
         var client = await Factory.SignInAsync("admin");
         async Task<string> ModalOf(SurveyQuestionDto question) => await client.GetStringAsync($"/questionnaire/EditInputModal?Id={question.Id}");
 
-        Assert.DoesNotContain("name=\"obj.", await ModalOf(await QuestionTests.CreateAsync(client, "TextInput", "Plain")));
-        Assert.Contains("name=\"obj.labelTrue\" type=\"text\" value=\"Ja\"", await ModalOf(await QuestionTests.CreateAsync(client, "Boolean", "Yes or no", ("BooleanModel.labelTrue", "Ja"))));
-        Assert.Contains("name=\"obj.hideSelectedItems\"", await ModalOf(await QuestionTests.CreateAsync(client, "DropDown", "Many", ("DropdownOptions.choices", "x"))));
+        Assert.DoesNotContain("name=\"OptionsModel.", await ModalOf(await QuestionTests.CreateAsync(client, "TextInput", "Plain")));
+        Assert.Contains("name=\"OptionsModel.labelTrue\" type=\"text\" value=\"Ja\"", await ModalOf(await QuestionTests.CreateAsync(client, "Boolean", "Yes or no", ("BooleanModel.labelTrue", "Ja"))));
+        Assert.Contains("name=\"OptionsModel.hideSelectedItems\"", await ModalOf(await QuestionTests.CreateAsync(client, "DropDown", "Many", ("DropdownOptions.choices", "x"))));
         var radio = await ModalOf(await QuestionTests.CreateAsync(client, "RadioBox", "One", ("RadioOption.choices", "x")));
-        Assert.Contains("data-name=\"obj.choices\"", radio);
+        Assert.Contains("data-name=\"OptionsModel.choices\"", radio);
         Assert.DoesNotContain("hideSelectedItems", radio);
 
         var rating = await QuestionTests.CreateAsync(client, "Rating", "Stars", ("RatingInput.rateMax", "5"));
         var url = $"/questionnaire/EditInputModal?Id={rating.Id}";
-        Assert.Contains("name=\"obj.rateMax\" placeholder=\" \" type=\"number\" value=\"5\"", await ModalOf(rating));
+        Assert.Contains("name=\"OptionsModel.rateMax\" placeholder=\" \" type=\"number\" value=\"5\"", await ModalOf(rating));
 
-        var refused = await HostFactory.PostFormAsync(client, url, ("Question.Title", ""), ("obj.rateMax", "9"));
+        var refused = await HostFactory.PostFormAsync(client, url, ("Question.Title", ""), ("OptionsModel.rateMax", "9"));
         Assert.Equal(HttpStatusCode.OK, refused.StatusCode);
         Assert.Contains("The Title field is required.", await refused.Content.ReadAsStringAsync());
         Assert.Equal("Stars", (await client.GetFromJsonAsync<List<SurveyQuestionDto>>("/api/questionnaire/questions?type=rating")).Single().Title);
 
-        var saved = await HostFactory.PostFormAsync(client, url, ("Question.Title", "Stars today"), ("Question.isVisible", "true"), ("obj.rateMax", "9"));
+        var saved = await HostFactory.PostFormAsync(client, url, ("Question.Title", "Stars today"), ("Question.isVisible", "true"), ("OptionsModel.rateMax", "9"));
         Assert.Equal(HttpStatusCode.Redirect, saved.StatusCode);
         var stored = (await client.GetFromJsonAsync<List<SurveyQuestionDto>>("/api/questionnaire/questions?type=rating")).Single();
         Assert.Equal("Stars today", stored.Title);

@@ -33,7 +33,7 @@ namespace gardenor.lims.questionnaire.Web.Pages.questionnaire
             SurveyQuestionService = _surveyQuestionService;
 
         }
-        public object obj { get; set; }
+        public object OptionsModel { get; set; }
 
         public string PartialViewUrl { get; set; }
 
@@ -65,7 +65,7 @@ namespace gardenor.lims.questionnaire.Web.Pages.questionnaire
                 case "boolean":
                     // Options must be valid JSON for the chosen type; a null Options or malformed
                     // text throws here and the page fails.
-                    obj = JsonSerializer.Deserialize<BooleanQuestionModalModel.BoolModalViewModel>(Question.Options);
+                    OptionsModel = JsonSerializer.Deserialize<BooleanQuestionModalModel.BoolModalViewModel>(Question.Options);
                     PartialViewUrl = "/Pages/BooleanInput/_booleanOptions.cshtml";
                     break;
                 case "tagbox":
@@ -73,7 +73,7 @@ namespace gardenor.lims.questionnaire.Web.Pages.questionnaire
                     // count is rebuilt from the stored choices, e.g. three choices give count 3. A
                     // missing choices array leaves it null and this line throws.
                     dropDownModel.count = dropDownModel.choices.Length;
-                    obj = dropDownModel;
+                    OptionsModel = dropDownModel;
                     PartialViewUrl = "/Pages/DropDownListInput/_dropDownOptions.cshtml";
                     break;
 
@@ -82,13 +82,12 @@ namespace gardenor.lims.questionnaire.Web.Pages.questionnaire
                     // Same rule as the multi-select case: count follows choices.Length and needs
                     // choices present.
                     radioboxModel.count = radioboxModel.choices.Length;
-                    obj = radioboxModel;
+                    OptionsModel = radioboxModel;
                     PartialViewUrl = "/Pages/RadioBoxInput/_radioboxOptions.cshtml";
                     break;
 
                 case "rating":
-                    var ratingModel = JsonSerializer.Deserialize<RatingInputViewModel>(Question.Options, options);
-                    obj = ratingModel;
+                    OptionsModel = JsonSerializer.Deserialize<RatingInputViewModel>(Question.Options, options);
                     PartialViewUrl = "/Pages/RatingInput/_ratingOptions.cshtml";
 
                     
@@ -96,7 +95,7 @@ namespace gardenor.lims.questionnaire.Web.Pages.questionnaire
 
                 default:
                     // Cleared so the empty partial gets no leftover model.
-                    obj = null;
+                    OptionsModel = null;
                     PartialViewUrl = "/Pages/CommonPartials/_EmptyPage.cshtml";
                     break;
             }
@@ -114,12 +113,12 @@ namespace gardenor.lims.questionnaire.Web.Pages.questionnaire
             {
                 return Page();
             }
-            if (obj != null)
+            if (OptionsModel != null)
             {
-                await TryUpdateModelAsync(obj, obj.GetType(), nameof(obj));
+                await TryUpdateModelAsync(OptionsModel, OptionsModel.GetType(), nameof(OptionsModel));
             }
             posted.Type = Question.Type;
-            posted.Options = obj == null ? Question.Options : JsonSerializer.Serialize(obj, obj.GetType());
+            posted.Options = OptionsModel == null ? Question.Options : JsonSerializer.Serialize(OptionsModel, OptionsModel.GetType());
             await SurveyQuestionService.UpdateAsync(Id, ObjectMapper.Map<EditTextInputViewModel, CreateUpdateSurveyQuestionDto>(posted));
             return RedirectToPage("/Questions/Index");
         }
