@@ -9,7 +9,7 @@ public class RadioBoxOptionsViewModel
     public string otherText { get; set; }
 
     /// <summary>
-    /// count starts at zero and is never derived from the choices array.
+    /// count starts at zero; the edit modal sets it from the length of the choices array.
     /// </summary>
     public string[] choices { get; set; }
 
